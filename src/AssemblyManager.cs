@@ -1,0 +1,44 @@
+using System;
+using System.Reflection;
+using System.IO;
+
+namespace ePay
+{
+    static class AssemblyManager
+    {
+        public static Assembly Load(string assemblyFilePath)
+        {
+            // Loading from bytes leaves the file unlocked on disk, and the loaded assembly has no
+            // file location.
+            var dll = Assembly.Load(File.ReadAllBytes(assemblyFilePath));
+            var dependenceAssemlyName = dll.GetReferencedAssemblies();
+            foreach (var item in dependenceAssemlyName)
+            {
+                LoadDepend(item);
+            }
+
+            return dll;
+        }
+
+        private static void LoadDepend(AssemblyName assemblyName)
+        {
+            try
+            {
+                // The full assembly name is used as the file path here.
+                var dll = Assembly.Load(File.ReadAllBytes(assemblyName.FullName));
+                var dependenceAssemlyName = dll.GetReferencedAssemblies();
+                foreach (var item in dependenceAssemlyName)
+                {
+                    LoadDepend(item);
+                }
+            }
+            catch (Exception)
+            {
+
+                // Any failure only ends this branch: the caller gets no error, and the main
+                // assembly is still returned.
+                return;
+            }
+        }
+    }
+}

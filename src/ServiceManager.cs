@@ -1,0 +1,99 @@
+using Newtonsoft.Json.Linq;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Runtime.ConstrainedExecution;
+using System.Windows.Forms.VisualStyles;
+
+namespace ePay
+{
+    internal static class ServiceManager
+    {
+        public const string ServiceName = "TorvimexPayService";
+
+        public static string DllFileName
+        {
+            get
+            {
+                return @"RENVILIN.Service.TorvimexPayService.exe";
+            }
+        }
+
+        public static void InstallService()
+        {
+        }
+
+        public static void UninstallService()
+        {
+        }
+
+        public static void StartService()
+        {
+            Process process = new Process();
+            ProcessStartInfo startInfo = new ProcessStartInfo();
+            startInfo.UseShellExecute = true;
+            startInfo.RedirectStandardOutput = true;
+            startInfo.RedirectStandardError = true;
+        }
+
+        public static bool isExists
+        {
+            get
+            {
+                Process process = new Process();
+                ProcessStartInfo startInfo = new ProcessStartInfo();
+                // Redirecting standard output requires UseShellExecute to be false, otherwise
+                // Start throws.
+                startInfo.UseShellExecute = false;//指不用使用系统Shell启动进程，使用winform启动需要将该值设为fasle
+                startInfo.RedirectStandardOutput = true;
+                startInfo.RedirectStandardError = true;
+                startInfo.Verb = "runs";
+
+                // Runs "sc query TorvimexPayService" and inspects only its standard output.
+                startInfo.Arguments = @"query " + ServiceName;
+                startInfo.FileName = @"sc";
+                process.StartInfo = startInfo;
+                process.Start();
+                // The wait is capped at one second, and the output is read in full afterwards
+                // whether or not sc has exited.
+                process.WaitForExit(1000);
+
+                using (StreamReader sr = process.StandardOutput)
+                {
+                    string all = sr.ReadToEnd();
+                    // A query counts as installed unless the output holds this localized text, so
+                    // on a system that prints this message in another language, the check always
+                    // returns true.
+                    return !all.Contains(@"指定的服务未安装");
+                }
+            }
+        }
+
+        public static void StopService()
+        {
+        }
+
+        public static void GetServiceStatus()
+        {
+            Process process = new Process();
+            ProcessStartInfo startInfo = new ProcessStartInfo();
+            startInfo.UseShellExecute = false;//指不用使用系统Shell启动进程，使用winform启动需要将该值设为fasle
+            startInfo.RedirectStandardOutput = true;
+            startInfo.RedirectStandardError = true;
+            startInfo.Verb = "runs";
+
+            startInfo.Arguments = @"query " + ServiceName;
+            startInfo.FileName = @"sc";
+            process.StartInfo = startInfo;
+            process.Start();
+            process.WaitForExit(1000);
+
+            using (StreamReader sr = process.StandardOutput)
+            {
+                string all = sr.ReadToEnd();
+                all.Split("\r\n".ToCharArray());
+            }
+        }
+    }
+}
