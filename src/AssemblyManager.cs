@@ -24,8 +24,8 @@ namespace ePay
         {
             try
             {
-                // The full assembly name is used as the file path here.
-                var dll = Assembly.Load(File.ReadAllBytes(assemblyName.FullName));
+                // 依赖按程序集名称在工作目录中找 .dll 文件
+                var dll = Assembly.Load(File.ReadAllBytes(assemblyName.Name + ".dll"));
                 var dependenceAssemlyName = dll.GetReferencedAssemblies();
                 foreach (var item in dependenceAssemlyName)
                 {

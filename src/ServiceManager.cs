@@ -22,19 +22,35 @@ namespace ePay
 
         public static void InstallService()
         {
+            RunSc("create " + ServiceName + " binPath= \"" + Path.GetFullPath(DllFileName) + "\" start= auto");
         }
 
         public static void UninstallService()
         {
+            RunSc("delete " + ServiceName);
         }
 
         public static void StartService()
         {
+            RunSc("start " + ServiceName);
+        }
+
+        /// <summary>
+        /// 运行 sc 命令，等它输出完毕
+        /// </summary>
+        private static void RunSc(string arguments)
+        {
             Process process = new Process();
             ProcessStartInfo startInfo = new ProcessStartInfo();
-            startInfo.UseShellExecute = true;
+            startInfo.UseShellExecute = false;
             startInfo.RedirectStandardOutput = true;
             startInfo.RedirectStandardError = true;
+            startInfo.Arguments = arguments;
+            startInfo.FileName = @"sc";
+            process.StartInfo = startInfo;
+            process.Start();
+            process.WaitForExit(1000);
+            process.StandardOutput.ReadToEnd();
         }
 
         public static bool isExists
@@ -72,9 +88,13 @@ namespace ePay
 
         public static void StopService()
         {
+            RunSc("stop " + ServiceName);
         }
 
-        public static void GetServiceStatus()
+        /// <summary>
+        /// 服务状态，取自 sc 输出的 STATE 行（如 RUNNING、STOPPED），没有该行时为 null
+        /// </summary>
+        public static string GetServiceStatus()
         {
             Process process = new Process();
             ProcessStartInfo startInfo = new ProcessStartInfo();
@@ -92,7 +112,7 @@ namespace ePay
             using (StreamReader sr = process.StandardOutput)
             {
                 string all = sr.ReadToEnd();
-                all.Split("\r\n".ToCharArray());
+                return all.Split("\r\n".ToCharArray()).Where(l => l.Trim().StartsWith("STATE")).Select(l => l.Trim().Split(' ').Last()).FirstOrDefault();
             }
         }
     }

@@ -1,0 +1,54 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace ePay
+{
+    public partial class Form1 : Form
+    {
+        public Form1()
+        {
+            InitializeComponent();
+            RefreshInfo();
+        }
+
+        /// <summary>
+        /// 刷新服务器地址、服务状态和服务程序版本
+        /// </summary>
+        private void RefreshInfo()
+        {
+            labelUrl.Text = "服务器地址：" + Configure.Url;
+            bool exists = ServiceManager.isExists;
+            labelStatus.Text = "服务状态：" + (exists ? ServiceManager.GetServiceStatus() : "未安装");
+            labelVersion.Text = "服务程序版本：" + (File.Exists(ServiceManager.DllFileName) ? AssemblyManager.Load(ServiceManager.DllFileName).GetName().Version.ToString() : "文件不存在");
+            buttonInstall.Enabled = !exists;
+            buttonUninstall.Enabled = exists;
+            buttonStart.Enabled = exists;
+            buttonStop.Enabled = exists;
+        }
+
+        private void buttonInstall_Click(object sender, EventArgs e)
+        {
+            ServiceManager.InstallService();
+            RefreshInfo();
+        }
+
+        private void buttonUninstall_Click(object sender, EventArgs e)
+        {
+            ServiceManager.UninstallService();
+            RefreshInfo();
+        }
+
+        private void buttonStart_Click(object sender, EventArgs e)
+        {
+            ServiceManager.StartService();
+            RefreshInfo();
+        }
+
+        private void buttonStop_Click(object sender, EventArgs e)
+        {
+            ServiceManager.StopService();
+            RefreshInfo();
+        }
+    }
+}
