@@ -50,7 +50,10 @@ namespace ePay
             process.StartInfo = startInfo;
             process.Start();
             process.WaitForExit(1000);
-            process.StandardOutput.ReadToEnd();
+            using (process)
+            {
+                process.StandardOutput.ReadToEnd();
+            }
         }
 
         public static bool isExists
@@ -75,13 +78,12 @@ namespace ePay
                 // whether or not sc has exited.
                 process.WaitForExit(1000);
 
+                using (process)
                 using (StreamReader sr = process.StandardOutput)
                 {
                     string all = sr.ReadToEnd();
-                    // A query counts as installed unless the output holds this localized text, so
-                    // on a system that prints this message in another language, the check always
-                    // returns true.
-                    return !all.Contains(@"指定的服务未安装");
+                    // 服务未安装时 sc 输出错误码 1060，与系统语言无关
+                    return !all.Contains(@"1060:");
                 }
             }
         }
@@ -109,6 +111,7 @@ namespace ePay
             process.Start();
             process.WaitForExit(1000);
 
+            using (process)
             using (StreamReader sr = process.StandardOutput)
             {
                 string all = sr.ReadToEnd();
