@@ -9,18 +9,18 @@ namespace ePay
         public Form1()
         {
             InitializeComponent();
+            labelVersion.Text = "服务程序版本：" + (File.Exists(ServiceManager.DllFileName) ? AssemblyManager.Load(ServiceManager.DllFileName).GetName().Version.ToString() : "文件不存在");
             RefreshInfo();
         }
 
         /// <summary>
-        /// 刷新服务器地址、服务状态和服务程序版本
+        /// 刷新服务器地址和服务状态
         /// </summary>
         private void RefreshInfo()
         {
             labelUrl.Text = "服务器地址：" + Configure.Url;
             bool exists = ServiceManager.isExists;
             labelStatus.Text = "服务状态：" + (exists ? ServiceManager.GetServiceStatus() : "未安装");
-            labelVersion.Text = "服务程序版本：" + (File.Exists(ServiceManager.DllFileName) ? AssemblyManager.Load(ServiceManager.DllFileName).GetName().Version.ToString() : "文件不存在");
             buttonInstall.Enabled = !exists;
             buttonUninstall.Enabled = exists;
             buttonStart.Enabled = exists;
