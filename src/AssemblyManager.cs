@@ -11,8 +11,7 @@ namespace ePay
             // Loading from bytes leaves the file unlocked on disk, and the loaded assembly has no
             // file location.
             var dll = Assembly.Load(File.ReadAllBytes(assemblyFilePath));
-            var dependenceAssemlyName = dll.GetReferencedAssemblies();
-            foreach (var item in dependenceAssemlyName)
+            foreach (var item in dll.GetReferencedAssemblies())
             {
                 LoadDepend(item);
             }
@@ -26,8 +25,7 @@ namespace ePay
             {
                 // 依赖按程序集名称在工作目录中找 .dll 文件
                 var dll = Assembly.Load(File.ReadAllBytes(assemblyName.Name + ".dll"));
-                var dependenceAssemlyName = dll.GetReferencedAssemblies();
-                foreach (var item in dependenceAssemlyName)
+                foreach (var item in dll.GetReferencedAssemblies())
                 {
                     LoadDepend(item);
                 }
